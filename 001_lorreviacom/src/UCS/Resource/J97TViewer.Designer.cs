@@ -1,0 +1,194 @@
+namespace lorrevia.com.UCS.Resource {
+    /// <summary>
+    ///   ローカライズされた文字列などを検索するための、厳密に型指定されたリソース クラスです。
+    /// </summary>
+    // このクラスは StronglyTypedResourceBuilder クラスが ResGen
+    // または Visual Studio のようなツールを使用して自動生成されました。
+    // メンバーを追加または削除するには、.ResX ファイルを編集して、/str オプションと共に
+    // ResGen を実行し直すか、または VS プロジェクトをビルドし直します。
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class J97TViewer {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal J97TViewer() {
+        }
+        
+        /// <summary>
+        ///   このクラスで使用されているキャッシュされた ResourceManager インスタンスを返します。
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("lorrevia.com.UCS.Resource.J97TViewer", typeof(J97TViewer).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   厳密に型指定されたこのリソース クラスを使用して、すべての検索リソースの
+        ///   現在のスレッドの CurrentUICulture プロパティをオーバーライドします。
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        /// <summary>
+        ///   System.Message に型指定されているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string msg1000 {
+            get {
+                return ResourceManager.GetString("msg1000", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   System.Message に型指定されているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string msg1010 {
+            get {
+                return ResourceManager.GetString("msg1010", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   System.Message に型指定されているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string msg1020 {
+            get {
+                return ResourceManager.GetString("msg1020", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   System.Message に型指定されているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string msg1030 {
+            get {
+                return ResourceManager.GetString("msg1030", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   System.Message に型指定されているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string msg1040 {
+            get {
+                return ResourceManager.GetString("msg1040", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   System.Message に型指定されているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string msg1050 {
+            get {
+                return ResourceManager.GetString("msg1050", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   System.Message に型指定されているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string msg1060 {
+            get {
+                return ResourceManager.GetString("msg1060", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   System.Message に型指定されているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string msg1070 {
+            get {
+                return ResourceManager.GetString("msg1070", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   System.Message に型指定されているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string msg2000 {
+            get {
+                return ResourceManager.GetString("msg2000", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   System.Message に型指定されているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string msg2010 {
+            get {
+                return ResourceManager.GetString("msg2010", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   System.Message に型指定されているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string msg2020 {
+            get {
+                return ResourceManager.GetString("msg2020", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   System.Message に型指定されているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string msg2030 {
+            get {
+                return ResourceManager.GetString("msg2030", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   System.Message に型指定されているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string msg2040 {
+            get {
+                return ResourceManager.GetString("msg2040", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   System.Message に型指定されているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string msg3000 {
+            get {
+                return ResourceManager.GetString("msg3000", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   System.Message に型指定されているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string msg4000 {
+            get {
+                return ResourceManager.GetString("msg4000", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   System.Message に型指定されているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string msg4010 {
+            get {
+                return ResourceManager.GetString("msg4010", resourceCulture);
+            }
+        }
+    }
+}
