@@ -223,8 +223,9 @@ namespace lorrevia.com.Bridge.Common
 #region compare
 		public int Compare(object x, object y)
 		{
-			StringTable sx = (StringTable)x;
-			StringTable sy = (StringTable)y;
+			// The instance sorts hand over the table's own strings, each a row of one column.
+			StringTable sx = x as StringTable ?? new StringTable(new string[] { (string)x });
+			StringTable sy = y as StringTable ?? new StringTable(new string[] { (string)y });
 			int result = 0;
 			int outLoopIdx;
 			StringTableSortParam sParam;

@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+
+namespace lorrevia.com.Bridge.Common
+{
+    public enum CheckPathResultCode
+    {
+        OK = 0,
+        ParentNotFound = 100,
+        RootNotFound = 200,
+        InvalidPath = 300
+    }
+
+    public class FileControl
+    {
+        /// <summary>
+        /// Checks that the path is valid and its root exists; with inCheckParent the folder that
+        /// would hold the file must exist too.
+        /// </summary>
+        public static CheckPathResultCode CheckFilePath(string inFilePath, bool inCheckParent, out FileInfo outFileInfo)
+        {
+            outFileInfo = null;
+            try
+            {
+                outFileInfo = new FileInfo(inFilePath);
+            }
+            catch (Exception)
+            {
+                return CheckPathResultCode.InvalidPath;
+            }
+            if (!Directory.Exists(Path.GetPathRoot(outFileInfo.FullName)))
+            {
+                return CheckPathResultCode.RootNotFound;
+            }
+            if (inCheckParent && !outFileInfo.Directory.Exists)
+            {
+                return CheckPathResultCode.ParentNotFound;
+            }
+            return CheckPathResultCode.OK;
+        }
+
+        /// <summary>
+        /// Checks that the path is valid and that its root and parent folder exist; the folder
+        /// itself may be missing.
+        /// </summary>
+        public static CheckPathResultCode CheckFolderPath(string inFolderPath, out DirectoryInfo outDirectoryInfo)
+        {
+            outDirectoryInfo = null;
+            try
+            {
+                outDirectoryInfo = new DirectoryInfo(inFolderPath);
+            }
+            catch (Exception)
+            {
+                return CheckPathResultCode.InvalidPath;
+            }
+            if (!Directory.Exists(outDirectoryInfo.Root.FullName))
+            {
+                return CheckPathResultCode.RootNotFound;
+            }
+            if (outDirectoryInfo.Parent != null && !outDirectoryInfo.Parent.Exists)
+            {
+                return CheckPathResultCode.ParentNotFound;
+            }
+            return CheckPathResultCode.OK;
+        }
+    }
+}
