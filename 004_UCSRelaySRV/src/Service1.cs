@@ -48,7 +48,7 @@ namespace UCSRelaySRV
                     return;
                 }
                 // 起動待機秒数
-                if (this.CheckStartArguments(BRGEnvironments.Service.Argument_QuickStart))
+                if (this.CheckStartArguments(BRGEnvironments_Service.Argument_QuickStart))
                 {
                     this.ServiceStartWaitSeconds = this.INIRelaySRV.ServiceStartWaitSeconds_Quick;
                 }

@@ -1,0 +1,31 @@
+using System;
+using System.IO;
+using lorrevia.com.Bridge.Common;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace UCSRelay.Tests
+{
+    /// <summary>
+    /// Points the settings root (LORREVIA_HOME) at a folder of this test run, once per process.
+    /// </summary>
+    public static class TestEnvironment
+    {
+        private static string s_Home;
+
+        public static string Home
+        {
+            get
+            {
+                if (s_Home == null)
+                {
+                    s_Home = Path.Combine(Path.GetTempPath(), "ucsrelay-home-" + Guid.NewGuid().ToString("N"));
+                    Directory.CreateDirectory(s_Home);
+                    Environment.SetEnvironmentVariable(BRGEnvironments.c_RootFolderVariable, s_Home);
+                }
+                return s_Home;
+            }
+        }
+    }
+}
