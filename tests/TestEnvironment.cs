@@ -23,6 +23,7 @@ namespace UCSRelay.Tests
                     s_Home = Path.Combine(Path.GetTempPath(), "ucsrelay-home-" + Guid.NewGuid().ToString("N"));
                     Directory.CreateDirectory(s_Home);
                     Environment.SetEnvironmentVariable(BRGEnvironments.c_RootFolderVariable, s_Home);
+                    AppDomain.CurrentDomain.ProcessExit += (sender, e) => { try { Directory.Delete(s_Home, true); } catch (IOException) { } };
                 }
                 return s_Home;
             }

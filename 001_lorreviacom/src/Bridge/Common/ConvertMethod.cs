@@ -1,9 +1,21 @@
+using System;
 using System.Text;
 
 namespace lorrevia.com.Bridge.Common
 {
     public class ConvertMethod
     {
+        /// <summary>
+        /// The mark at the head of the Base64 extension form: the text that follows is Base64 of
+        /// UTF-8.
+        /// </summary>
+        public const string c_Base64ExtensionSign = "[8]";
+
+        public static string String2Base64Extension(string inString)
+        {
+            return c_Base64ExtensionSign + Convert.ToBase64String(Encoding.UTF8.GetBytes(inString));
+        }
+
         /// <summary>
         /// Puts a text on one line: a backslash becomes "\\", CR "\r" and LF "\n".
         /// Escape2NewLine reverses it.

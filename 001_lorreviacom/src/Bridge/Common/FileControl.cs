@@ -14,6 +14,18 @@ namespace lorrevia.com.Bridge.Common
     public class FileControl
     {
         /// <summary>
+        /// The folder path ending with a directory separator; an empty path stays empty.
+        /// </summary>
+        public static string FormatFolderPath(string inFolderPath)
+        {
+            if (inFolderPath.Length == 0 || inFolderPath.EndsWith(Path.DirectorySeparatorChar.ToString()) || inFolderPath.EndsWith(Path.AltDirectorySeparatorChar.ToString()))
+            {
+                return inFolderPath;
+            }
+            return inFolderPath + Path.DirectorySeparatorChar;
+        }
+
+        /// <summary>
         /// Checks that the path is valid and its root exists; with inCheckParent the folder that
         /// would hold the file must exist too.
         /// </summary>
