@@ -23,6 +23,8 @@ namespace UCSRelay.Tests
                     s_Home = Path.Combine(Path.GetTempPath(), "ucsrelay-home-" + Guid.NewGuid().ToString("N"));
                     Directory.CreateDirectory(s_Home);
                     Environment.SetEnvironmentVariable(BRGEnvironments.c_RootFolderVariable, s_Home);
+                    Directory.CreateDirectory(INISystem.INIFileFolderPath);
+                    File.WriteAllText(Path.Combine(INISystem.INIFileFolderPath, INIResource.c_FileName), "HttpScheme=http\n");
                     AppDomain.CurrentDomain.ProcessExit += (sender, e) => { try { Directory.Delete(s_Home, true); } catch (IOException) { } };
                 }
                 return s_Home;

@@ -1,0 +1,15 @@
+namespace lorrevia.com.UCS.Json
+{
+    /// <summary>
+    /// How far a phone notification got; a later stage has a higher value.
+    /// </summary>
+    public enum PhoneNotificationTypeCode
+    {
+        None = 0,
+        ConideringToCall = 100,
+        OnTheLine = 200,
+        CalledFuiled = 300,
+        WaitCallBack = 400,
+        Accept = 500
+    }
+}
