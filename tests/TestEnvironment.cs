@@ -14,6 +14,18 @@ namespace UCSRelay.Tests
     {
         private static string s_Home;
 
+        /// <summary>
+        /// Writes the relay service settings (UCSRelaySRV.ini) with a fresh owner folder and the
+        /// given extra lines; returns the owner folder.
+        /// </summary>
+        public static string WriteRelaySettings(params string[] inLines)
+        {
+            string _OwnerFolder = Path.Combine(Home, "owners-" + Guid.NewGuid().ToString("N"));
+            File.WriteAllText(Path.Combine(INISystem.INIFileFolderPath, "UCSRelaySRV.ini"),
+                "OwnerFolderPath=" + ConvertMethod.NewLine2Escape(_OwnerFolder) + "\n" + string.Join("\n", inLines) + "\n");
+            return _OwnerFolder;
+        }
+
         public static string Home
         {
             get

@@ -13,6 +13,7 @@ using lorrevia.com.Bridge.Common;
 using lorrevia.com.Bridge.Json;
 using lorrevia.com.Bridge.Rest;
 using lorrevia.com.UCS.Json;
+using lorrevia.com.UCS.Relay.Common;
 
 namespace UCSAPIServer
 {
@@ -20,10 +21,9 @@ namespace UCSAPIServer
     {
         private const string c_Root = "/api/2014-11-23/Owners";
 
-        // The Select numbers of the owner settings' SelectTypeCode.
-        private const int c_Select_UnconfirmedError = 10;
-        private const int c_Select_NotNormalMessage = 20;
-        private const int c_Select_AllErrorMessages = 30;
+        private const int c_Select_UnconfirmedError = (int)INIOwnerSetting.SelectTypeCode.UnconfirmedError;
+        private const int c_Select_NotNormalMessage = (int)INIOwnerSetting.SelectTypeCode.NotNormalMessage;
+        private const int c_Select_AllErrorMessages = (int)INIOwnerSetting.SelectTypeCode.AllErrorMessages;
 
         // MessageType, MessageStatus and MonitorType values, as JsonMessage describes them.
         private const int c_MessageType_Information = 1;
