@@ -35,6 +35,7 @@ namespace UCSRelay.Tests
                     s_Home = Path.Combine(Path.GetTempPath(), "ucsrelay-home-" + Guid.NewGuid().ToString("N"));
                     Directory.CreateDirectory(s_Home);
                     Environment.SetEnvironmentVariable(BRGEnvironments.c_RootFolderVariable, s_Home);
+                    Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(s_Home, "eventlog"));
                     Directory.CreateDirectory(INISystem.INIFileFolderPath);
                     File.WriteAllText(Path.Combine(INISystem.INIFileFolderPath, INIResource.c_FileName), "HttpScheme=http\n");
                     AppDomain.CurrentDomain.ProcessExit += (sender, e) => { try { Directory.Delete(s_Home, true); } catch (IOException) { } };

@@ -166,6 +166,7 @@ namespace UCSRelaySRV
                         break;
                     arguments.Clear();
                     arguments.Add(c_Arg_Select, ((int)m_QueueInstance.INIOwnerSetting.SelectType).ToString());
+                    arguments.Add(c_Arg_Custom, m_QueueInstance.INIOwnerSetting.Custom.ToString());
                     int getLimit = m_QueueInstance.Service1.INIRelaySRV.BatchMaximumCount - outGetCount;
                     if (getLimit > m_QueueInstance.Service1.INIRelaySRV.GetMaximumCount)
                         getLimit = m_QueueInstance.Service1.INIRelaySRV.GetMaximumCount;
