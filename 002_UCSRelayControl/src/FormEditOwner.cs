@@ -467,7 +467,7 @@ namespace UCSRelayControl {
 				}
 				// Only digits, upper-case letters and underscores pass, e.g. "JOB_01" passes and
 				// "job-01" fails.
-				if (!CheckMethod.RegularExpression(textBoxCommandExclusiveString.Text, @"^[0-9A-Z_]+$", true)) {
+				if (!CheckMethod.RegularExpression(textBoxCommandExclusiveString.Text, @"^[0-9A-Z_]+$", false)) {
 					ErrorMessage((int)ResultDef.StatusCode.DataValueError1, labelCommandExclusiveString.Text);
 					textBoxCommandExclusiveString.Focus();
 					return false;
