@@ -18,6 +18,74 @@ namespace lorrevia.com.Bridge.Common
             return c_Base64ExtensionSign + Convert.ToBase64String(Encoding.UTF8.GetBytes(inString));
         }
 
+        public static byte[] String2UTF8Byte(string inString)
+        {
+            return Encoding.UTF8.GetBytes(inString);
+        }
+
+        public static string UTF8Byte2String(byte[] inBytes)
+        {
+            return Encoding.UTF8.GetString(inBytes);
+        }
+
+        /// <summary>
+        /// Puts a text on one line: every control character, line breaks included, becomes a
+        /// space, and the ends are trimmed. Null stays null.
+        /// </summary>
+        public static string CleanupString(string inString)
+        {
+            if (inString == null)
+            {
+                return null;
+            }
+            return Regex.Replace(inString, @"\p{Cc}", " ").Trim();
+        }
+
+        /// <summary>
+        /// Like CleanupString but keeps the lines: line breaks become "\r\n", other control
+        /// characters except tabs become spaces, and each line end is trimmed.
+        /// </summary>
+        public static string CleanupString_MultiLine(string inString)
+        {
+            if (inString == null)
+            {
+                return null;
+            }
+            string[] _Lines = Regex.Split(inString, "\r\n|\r|\n");
+            for (int _i = 0; _i < _Lines.Length; _i++)
+            {
+                _Lines[_i] = Regex.Replace(_Lines[_i], @"[\p{Cc}-[\t]]", " ").TrimEnd();
+            }
+            return string.Join("\r\n", _Lines).Trim('\r', '\n');
+        }
+
+        /// <summary>
+        /// A text that is longer than the UTF-8 byte limit is cut at a character and ends with
+        /// the overflow string, the whole within the limit.
+        /// </summary>
+        public static string ShrinkTextUseByteLength(string inString, string inOverflowString, int inMaximumByteLength)
+        {
+            if (inString == null || Encoding.UTF8.GetByteCount(inString) <= inMaximumByteLength)
+            {
+                return inString;
+            }
+            int _Limit = inMaximumByteLength - Encoding.UTF8.GetByteCount(inOverflowString);
+            int _Length = 0;
+            int _Bytes = 0;
+            while (_Length < inString.Length)
+            {
+                int _CharLength = char.IsSurrogatePair(inString, _Length) ? 2 : 1;
+                int _CharBytes = Encoding.UTF8.GetByteCount(inString.Substring(_Length, _CharLength));
+                if (_Bytes + _CharBytes > _Limit)
+                {
+                    break;
+                }
+                _Bytes += _CharBytes;
+                _Length += _CharLength;
+            }
+            return inString.Substring(0, _Length) + inOverflowString;
+        }
+
         /// <summary>
         /// Replaces every key of the dictionary with its value in one pass, so a value put in is
         /// not replaced again; a longer key wins over a shorter one at the same place.

@@ -14,6 +14,26 @@ namespace lorrevia.com.Bridge.Common
     public class FileControl
     {
         /// <summary>
+        /// A byte count for display: "512 B", "1.5 KB", "20.0 MB", up to TB.
+        /// </summary>
+        public static string EditFileSize(long inBytes)
+        {
+            string[] _Units = new string[] { "KB", "MB", "GB", "TB" };
+            if (Math.Abs(inBytes) < 1024)
+            {
+                return inBytes.ToString("#,##0") + " B";
+            }
+            double _Size = inBytes;
+            int _Unit = -1;
+            while (Math.Abs(_Size) >= 1024 && _Unit < _Units.Length - 1)
+            {
+                _Size /= 1024;
+                _Unit++;
+            }
+            return _Size.ToString("#,##0.0") + " " + _Units[_Unit];
+        }
+
+        /// <summary>
         /// The folder path ending with a directory separator; an empty path stays empty.
         /// </summary>
         public static string FormatFolderPath(string inFolderPath)

@@ -65,12 +65,11 @@ namespace lorrevia.com.UCS.Monitor
         }
 
         /// <summary>
-        /// Rate multiplied by minutes. The rate is per second, so this does not come out in bytes
-        /// unless scaled by 60.
+        /// The per-second rate times the watched seconds: the bytes over the whole watch.
         /// </summary>
         public double TotalReceivedBytesPerSec
         {
-            get { return this.ReceivedBytesPerSec * this.WatchMinutes; }
+            get { return this.ReceivedBytesPerSec * this.WatchMinutes * 60; }
         }
 
         private float m_SentBytesPerSec = -1;
@@ -94,7 +93,7 @@ namespace lorrevia.com.UCS.Monitor
 
         public double TotalSentBytesPerSec
         {
-            get { return this.SentBytesPerSec * this.WatchMinutes; }
+            get { return this.SentBytesPerSec * this.WatchMinutes * 60; }
         }
 
         /// <summary>

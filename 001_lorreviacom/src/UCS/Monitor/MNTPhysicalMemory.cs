@@ -318,7 +318,7 @@ namespace lorrevia.com.UCS.Monitor
             return new AlterString[]
             {
                 new AlterString("%TotalMemorySize%", CapacityBytes.ToString("#,##0")),
-                new AlterString("%TotalMemorySizeEdit%", FileControl.EditFileSize(m_CapacityBytes)),
+                new AlterString("%TotalMemorySizeEdit%", FileControl.EditFileSize(CapacityBytes)),
                 new AlterString("%FreeMemorySize%", FreeSpaceBytes_Average.ToString("#,##0")),
                 new AlterString("%FreeMemorySizeEdit%", FileControl.EditFileSize(FreeSpaceBytes_Average))
             };
