@@ -1012,10 +1012,8 @@ namespace lorrevia.com.Bridge.Common
             }
             else
             {
-                // The path and the name are joined with no separator, so the duplicate check here
-                // compares "dirfile" while the member is stored with path and name kept apart;
-                // EntryName may be formed differently.
-                tFileZIPLocation = inRelativePath + inFileInfo.Name;
+                // Joined with "/" as EntryName joins them, so the duplicate check finds the entry.
+                tFileZIPLocation = inRelativePath + "/" + inFileInfo.Name;
             }
             if (ContainsZIPEntry(tFileZIPLocation))
             {

@@ -18,6 +18,16 @@ namespace lorrevia.com.Bridge.Common
             return c_Base64ExtensionSign + Convert.ToBase64String(Encoding.UTF8.GetBytes(inString));
         }
 
+        public static byte[] Int2BigEndianBytes(int inValue)
+        {
+            return new byte[] { (byte)(inValue >> 24), (byte)(inValue >> 16), (byte)(inValue >> 8), (byte)inValue };
+        }
+
+        public static int BigEndianBytes2Int(byte[] inBytes)
+        {
+            return (inBytes[0] << 24) | (inBytes[1] << 16) | (inBytes[2] << 8) | inBytes[3];
+        }
+
         public static byte[] String2UTF8Byte(string inString)
         {
             return Encoding.UTF8.GetBytes(inString);

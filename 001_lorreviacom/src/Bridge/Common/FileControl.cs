@@ -14,6 +14,14 @@ namespace lorrevia.com.Bridge.Common
     public class FileControl
     {
         /// <summary>
+        /// Deletes the folder with everything in it.
+        /// </summary>
+        public static void DeleteFolder(string inFolderPath)
+        {
+            Directory.Delete(inFolderPath, true);
+        }
+
+        /// <summary>
         /// A byte count for display: "512 B", "1.5 KB", "20.0 MB", up to TB.
         /// </summary>
         public static string EditFileSize(long inBytes)

@@ -99,7 +99,7 @@ namespace lorrevia.com.Bridge.Common {
 					m_ZIPFile = new ZipFile(doEncoding);
 				}
 				else if (File.Exists(this.ZIPFilePath)) {
-					m_ZIPFile = ZipFile.Read(this.ZIPFilePath, doEncoding);
+					m_ZIPFile = ZipFile.Read(this.ZIPFilePath, new ReadOptions { Encoding = doEncoding });
 				}
 				else {
 					m_ZIPFile = new ZipFile(doEncoding);
