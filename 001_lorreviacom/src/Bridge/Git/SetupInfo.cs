@@ -76,12 +76,9 @@ namespace lorrevia.com.Bridge.Git
                         //exeとbrgzipを対象とする場合 @"^""SourcePath"" = ""8:.+(\.exe|\.brgzip)""$ で行けるが、地味に遅い
                         string[] lines = line.Split('\\');
                         string e_n = lines[lines.Length - 1];
-                        // Drops the last five characters, the closing quote plus four more, so
-                        // GetFileNameWithoutExtension still sees a name with an extension. For
-                        // "App.exe" plus the quote, this leaves "App" as the name only because the
-                        // extension's last letters are removed and then the rest is stripped; keep
-                        // both steps together.
-                        e_n = e_n.Substring(0, e_n.Length - 5);
+                        // Drops the closing quote; GetFileNameWithoutExtension then removes ".exe",
+                        // so "A.B.exe" gives "A.B".
+                        e_n = e_n.Substring(0, e_n.Length - 1);
                         string name = Path.GetFileNameWithoutExtension(e_n);
 
                         //インストーラーは除外する（万一レポジトリ取得できるなら、！ ＞＜）
