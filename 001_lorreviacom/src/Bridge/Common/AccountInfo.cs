@@ -18,11 +18,39 @@ namespace lorrevia.com.Bridge.Common
 
         public abstract string EncodeString { get; protected set; }
 
+        private LogonUser m_LogonUser;
+
+        /// <summary>The logon made by Logon.</summary>
+        public LogonUser LogonUser { get { return m_LogonUser; } }
+
+        /// <summary>
+        /// Logs the account on without its profile and environment.
+        /// </summary>
+        public bool Logon()
+        {
+            doRelease();
+            m_LogonUser = new LogonUser(UserName, Password, Domain, false, false);
+            return m_LogonUser.Logon();
+        }
+
+        /// <summary>Why Logon failed; Logon must run first.</summary>
+        public string LogonErrorMessage { get { return m_LogonUser.Win32Exception.Message; } }
+
         protected AccountInfo()
         {
+            AddRelease(doRelease);
             m_UserName = string.Empty;
             m_Password = string.Empty;
             m_Domain = string.Empty;
+        }
+
+        private void doRelease()
+        {
+            if (m_LogonUser != null)
+            {
+                m_LogonUser.Dispose();
+                m_LogonUser = null;
+            }
         }
 
         protected static string Encode(string inString)
