@@ -27,6 +27,17 @@ namespace lorrevia.com.UCS.Monitor
         /// </summary>
         public static int NewestVersionBaseItemCount { get { return 8; } }
 
+        /// <summary>
+        /// This watcher program's version, taken once from the program's assembly.
+        /// </summary>
+        private static readonly string s_WatcherVersion = doGetWatcherVersion();
+
+        private static string doGetWatcherVersion()
+        {
+            System.Version _Version = (Assembly.GetEntryAssembly() ?? typeof(MNTBase).Assembly).GetName().Version;
+            return string.Format("{0:00}{1:00}{2:00}{3:00}", _Version.Major % 100, _Version.Minor % 100, _Version.Build % 100, _Version.Revision % 100);
+        }
+
         public BSTRX BSTRX { get; private set; }
         public int BaseItemCount { get; private set; }
         public MonitorRecTypeCode MonitorRecType { get; private set; }
@@ -62,8 +73,7 @@ namespace lorrevia.com.UCS.Monitor
             BaseItemCount = NewestVersionBaseItemCount;
             MonitorRecType = inMonitorRecType;
             WatcherType = inWatcherType;
-            System.Version _Version = (Assembly.GetEntryAssembly() ?? typeof(MNTBase).Assembly).GetName().Version;
-            WatcherVersion = string.Format("{0:00}{1:00}{2:00}{3:00}", _Version.Major % 100, _Version.Minor % 100, _Version.Build % 100, _Version.Revision % 100);
+            WatcherVersion = s_WatcherVersion;
             OwnerID = inOwnerID;
             OwnerCD = inOwnerCD;
             NodeID = inNodeID;

@@ -99,9 +99,11 @@ namespace lorrevia.com.UCS.Relay.Common
             doLoad(string.Empty, new INIFile(INISystem.INIFileFolderPath, c_SampleFileName, false));
         }
 
-        public INIOwnerSetting(string inOwnerCD)
+        public INIOwnerSetting(string inOwnerCD) : this(INIRelaySRV.GetInstance().OwnerFolderPath, inOwnerCD) { }
+
+        private INIOwnerSetting(string inOwnerFolderPath, string inOwnerCD)
         {
-            m_OwnerFolderPath = INIRelaySRV.GetInstance().OwnerFolderPath;
+            m_OwnerFolderPath = inOwnerFolderPath;
             doLoad(inOwnerCD, new INIFile(m_OwnerFolderPath, inOwnerCD + ".ini", false));
         }
 
@@ -111,14 +113,15 @@ namespace lorrevia.com.UCS.Relay.Common
         public static INIOwnerSetting[] GetINIOwnerSettings()
         {
             List<INIOwnerSetting> _Settings = new List<INIOwnerSetting>();
-            DirectoryInfo _Folder = new DirectoryInfo(INIRelaySRV.GetInstance().OwnerFolderPath);
+            string _OwnerFolderPath = INIRelaySRV.GetInstance().OwnerFolderPath;
+            DirectoryInfo _Folder = new DirectoryInfo(_OwnerFolderPath);
             if (_Folder.Exists)
             {
                 FileInfo[] _Files = _Folder.GetFiles("*.ini");
                 Array.Sort(_Files, (x, y) => string.CompareOrdinal(x.Name, y.Name));
                 foreach (FileInfo _File in _Files)
                 {
-                    _Settings.Add(new INIOwnerSetting(Path.GetFileNameWithoutExtension(_File.Name)));
+                    _Settings.Add(new INIOwnerSetting(_OwnerFolderPath, Path.GetFileNameWithoutExtension(_File.Name)));
                 }
             }
             return _Settings.ToArray();
