@@ -39,7 +39,7 @@ namespace UCSRelay.Tests
         [Fact]
         public void BRGLogFilter_MatchesRecords()
         {
-            BRGLogRecord _Record = new BRGLogRecord(BRGLogRecord.LogRecTypeCode.Error, UTCDateTime.NowDateTime, "Worker", "A01", 8200, "The command failed");
+            BRGLogRecord _Record = new BRGLogRecord(BRGLogRecord.LogRecTypeCode.Error, "Worker", "A01", 8200, "The command failed");
             BRGLogFilter _Filter = new BRGLogFilter("^ucsrelay,,a0.,300,8200,COMMAND,True");
             Assert.True(_Filter.CheckFilter("UCSRelaySRV", _Record));
             Assert.False(_Filter.CheckFilter("Other", _Record));
@@ -88,7 +88,7 @@ namespace UCSRelay.Tests
                 SetupInfo _Info = new SetupInfo("Setup/RelaySetup");
                 Assert.Equal(SpaceTypeCode.WorkSpace, _Info.GitPath.SpaceType);
                 GitPath[] _Paths = _Info.GetGitPaths();
-                Assert.Equal(new string[] { "Command/UCS.Relay", "Job/Tools" }, Array.ConvertAll(_Paths, p => p.RelativePath));
+                Assert.Equal(new string[] { "Command/UCS.Relay", "Job/Tools" }, Array.ConvertAll(_Paths, p => p.ProjectType + "/" + p.ProjectName));
                 Assert.Equal(SpaceTypeCode.RefsSpace, _Paths[1].SpaceType);
                 Assert.Contains("セットアップ以外", Assert.Throws<UserException>(() => new SetupInfo("Command/UCS.Relay")).Message);
             }

@@ -13,16 +13,14 @@ namespace lorrevia.com.Bridge.Common
         }
 
         public LogRecTypeCode LogRecType { get; private set; }
-        public UTCDateTime Time { get; private set; }
         public string SubModule { get; private set; }
         public string OwnerCD { get; private set; }
         public int MessageCD { get; private set; }
         public string Message { get; private set; }
 
-        public BRGLogRecord(LogRecTypeCode inLogRecType, UTCDateTime inTime, string inSubModule, string inOwnerCD, int inMessageCD, string inMessage)
+        public BRGLogRecord(LogRecTypeCode inLogRecType, string inSubModule, string inOwnerCD, int inMessageCD, string inMessage)
         {
             LogRecType = inLogRecType;
-            Time = inTime;
             SubModule = inSubModule;
             OwnerCD = inOwnerCD;
             MessageCD = inMessageCD;

@@ -132,7 +132,7 @@ namespace lorrevia.com.Bridge.Common
                     CheckEnqueue();
                     _Event = new NTServiceEventArgs();
                     MonitorEvent(this, _Event);
-                    NTServiceThreadCheckEventArgs _Check = new NTServiceThreadCheckEventArgs { AliveWorkerThreadCount = m_WorkerThreads.FindAll(t => t.IsAlive).Count };
+                    NTServiceThreadCheckEventArgs _Check = new NTServiceThreadCheckEventArgs();
                     ThreadCheckEvent(this, _Check);
                     if (_Event.Cancel || _Check.Cancel)
                     {

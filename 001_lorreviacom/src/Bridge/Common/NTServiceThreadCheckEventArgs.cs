@@ -1,10 +1,9 @@
 namespace lorrevia.com.Bridge.Common
 {
     /// <summary>
-    /// The check after each enqueue pass; AliveWorkerThreadCount tells how many workers still run.
+    /// The check after each enqueue pass; setting Cancel stops the service.
     /// </summary>
     public class NTServiceThreadCheckEventArgs : NTServiceEventArgs
     {
-        public int AliveWorkerThreadCount { get; internal set; }
     }
 }

@@ -27,11 +27,6 @@ namespace lorrevia.com.Bridge.Git
             ProjectName = _Parts[1];
         }
 
-        public string RelativePath
-        {
-            get { return ProjectType + "/" + ProjectName; }
-        }
-
         public string LocalRepositoryPath
         {
             get { return Path.Combine(SpaceType == SpaceTypeCode.WorkSpace ? DevelopENV.WorkSpaceFolderPath : DevelopENV.RefsSpaceFolderPath, ProjectType.ToString(), ProjectName); }
