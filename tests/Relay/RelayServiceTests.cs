@@ -1,4 +1,7 @@
 using System.IO;
+using System.Reflection;
+using System.ServiceProcess;
+using System.Threading;
 using lorrevia.com.Bridge.Common;
 using lorrevia.com.UCS.Json;
 using lorrevia.com.UCS.Relay.Common;
@@ -126,24 +129,45 @@ namespace UCSRelay.Tests
         }
 
         [Fact]
-        public void ServiceStart_RefusedWithoutFQDNAndRegistersEnabledOwners()
+        public void ServiceStart_RelaysEveryEnabledOwnerUntilStopped_RefusedWithoutFQDN()
         {
-            using (RelayHarness _Relay = new RelayHarness())
+            using (RelayHarness _Relay = new RelayHarness("CheckEnqueueIntervalMilliSeconds=300"))
             {
-                INIOwnerSetting _Enabled = _Relay.AddOwner("%Body%", INIOwnerSetting.RelayTypeCode.SingleMessage, true);
+                INIOwnerSetting[] _Enabled = new INIOwnerSetting[3];
+                for (int _i = 0; _i < _Enabled.Length; _i++)
+                {
+                    _Enabled[_i] = _Relay.AddOwner("%Body%", INIOwnerSetting.RelayTypeCode.SingleMessage, true);
+                }
                 INIOwnerSetting _Disabled = _Relay.AddOwner("%Body%", INIOwnerSetting.RelayTypeCode.SingleMessage, true);
                 _Disabled.Enable = false;
                 _Disabled.Save();
-                NTServiceEventArgs _Start = new NTServiceEventArgs();
-                _Relay.Service1.InitializeEvent(this, _Start);
-                Assert.False(_Start.Cancel);
-                _Relay.Service1.MonitorStartEvent(this, _Start);
-                Assert.Equal(new long[] { 1100 }, _Relay.LoggedCodes(_Enabled.OwnerCD).ToArray());
+                // BRGResource.ini (no FIPSMode) is read first by the worker threads, as in a new service process.
+                typeof(INIResource).GetField("s_INIFile", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                MethodInfo _OnStart = typeof(ServiceBase).GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance);
+                _OnStart.Invoke(_Relay.Service1, new object[] { new string[] { BRGEnvironments_Service.Argument_QuickStart } });
+                WaitUntil(() => System.Array.TrueForAll(_Enabled, o => new INIOwnerSetting(o.OwnerCD).INIOwnerInstance.INIFile.INIAttribute.Exists));
+                string[] _IDs = System.Array.ConvertAll(_Enabled, o => _Relay.AddMessages(o.OwnerCD, "relayed")[0]);
+                WaitUntil(() => System.Array.TrueForAll(_Enabled, o => System.Array.IndexOf(_IDs, new INIOwnerSetting(o.OwnerCD).INIOwnerInstance.LastMessageID) >= 0));
+                typeof(ServiceBase).GetMethod("OnStop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_Relay.Service1, null);
+
+                for (int _i = 0; _i < _Enabled.Length; _i++)
+                {
+                    Assert.Equal(_IDs[_i], new INIOwnerSetting(_Enabled[_i].OwnerCD).INIOwnerInstance.LastMessageID);
+                    Assert.Equal(new long[] { 1100, 3100, 3110 }, _Relay.LoggedCodes(_Enabled[_i].OwnerCD).ToArray());
+                }
                 Assert.Equal(new long[] { 1110 }, _Relay.LoggedCodes(_Disabled.OwnerCD).ToArray());
 
                 _Relay.Service1.INIRelayENV.FQDN = string.Empty;
-                _Relay.Service1.InitializeEvent(this, _Start);
-                Assert.True(_Start.Cancel);
+                Assert.IsType<UserException>(Assert.Throws<TargetInvocationException>(() => _OnStart.Invoke(_Relay.Service1, new object[] { new string[0] })).InnerException);
+                Assert.Contains(9000L, _Relay.LoggedCodes(string.Empty));
+            }
+        }
+
+        private static void WaitUntil(System.Func<bool> inCondition)
+        {
+            for (int _i = 0; _i < 200 && !inCondition(); _i++)
+            {
+                Thread.Sleep(100);
             }
         }
     }
