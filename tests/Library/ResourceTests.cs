@@ -1,4 +1,3 @@
-using System.Resources;
 using lorrevia.com.DTS.Resource;
 using lorrevia.com.LB4.Common;
 using Xunit;
@@ -10,10 +9,8 @@ namespace UCSRelay.Tests
         [Fact]
         public void DTSAndLB4Resources_LookUpTheirOwnNamespace()
         {
-            MissingManifestResourceException _DTS = Assert.Throws<MissingManifestResourceException>(() => new DTSResource("DTSCommon").GetMessage(1000));
-            Assert.Contains("lorrevia.com.DTS.Resource.DTSCommon", _DTS.Message);
-            MissingManifestResourceException _LB4 = Assert.Throws<MissingManifestResourceException>(() => new LB4Resource(typeof(ResourceTests).Assembly).GetMessage(1000));
-            Assert.Contains("lorrevia.com.LB4.Common.UCSRelay.Tests", _LB4.Message);
+            Assert.Equal("> [./DTSCommon.cs($(LineNumber)):$(ErrorCode)] @ a に例外が発生しました。( ErrorMessage = b) <", new DTSResource("DTSCommon").GetMessage(1010, "a", "b"));
+            Assert.Equal("(1000) x", new LB4Resource("LB4ModuleInfo").GetMessage(1000, "x"));
         }
     }
 }
