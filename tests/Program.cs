@@ -1,6 +1,10 @@
 using System;
+using System.Collections;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using lorrevia.com.Bridge.Common;
+using UCSRelaySetting;
 
 namespace UCSRelay.Tests
 {
@@ -11,6 +15,10 @@ namespace UCSRelay.Tests
     {
         public static int Main()
         {
+            if (Array.Exists(EXEArguments.GetCommandLineArgs(), a => a == "-ini" || a == "-s"))
+            {
+                return RunRelaySetting();
+            }
             try
             {
                 EXEArguments args = new EXEArguments(new string[] { "-in", "-out", "-folder", "-mode" }, new string[] { "", "", "", "default mode" });
@@ -25,6 +33,32 @@ namespace UCSRelay.Tests
                 Console.WriteLine("error=" + ex.Message);
                 return 1;
             }
+        }
+
+        /// <summary>
+        /// Runs the relay setting program on this command line; writes the file its window opened
+        /// and the text of each message box (Mono's), and closes every window once shown.
+        /// </summary>
+        private static int RunRelaySetting()
+        {
+            Application.Idle += (sender, e) =>
+            {
+                foreach (Form _Form in new ArrayList(Application.OpenForms))
+                {
+                    FormRelaySetting _Setting = _Form as FormRelaySetting;
+                    if (_Setting != null && _Setting.INIRelayENV != null)
+                    {
+                        Console.WriteLine("file=" + _Setting.INIRelayENV.INIFile.FilePath + " FQDN=" + _Setting.INIRelayENV.FQDN);
+                    }
+                    FieldInfo _MessageText = _Form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (_MessageText != null)
+                    {
+                        Console.WriteLine("message=" + _MessageText.GetValue(_Form));
+                    }
+                    _Form.Close();
+                }
+            };
+            return AppDomain.CurrentDomain.ExecuteAssembly(typeof(FormRelaySetting).Assembly.Location);
         }
     }
 }

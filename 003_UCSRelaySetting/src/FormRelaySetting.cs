@@ -12,11 +12,6 @@ namespace UCSRelaySetting
     {
         public INIRelayENV INIRelayENV { get; set; }
 
-        public FormRelaySetting()
-        {
-            InitializeComponent();
-        }
-
         public FormRelaySetting(string inSystemCD, ResourceBase inResourceBase, Action<FormRelaySetting> inLoad)
             : base(inSystemCD, inResourceBase)
         {

@@ -9,7 +9,7 @@ namespace UCSRelay.Tests
 {
     public class FoundationTests
     {
-        private static readonly string s_ThisExe = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "UCSRelay.Tests.exe");
+        internal static readonly string s_ThisExe = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "UCSRelay.Tests.exe");
 
         [Fact]
         public void EXEArguments_ReadKeywordsWithDefaultsAndCheckPaths()

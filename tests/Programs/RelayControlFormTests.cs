@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using lorrevia.com.Bridge.Common;
 using lorrevia.com.UCS.Relay.Common;
@@ -62,28 +64,106 @@ namespace UCSRelay.Tests
             }
         }
 
+        /// <summary>
+        /// Clicks the item while a timer answers the dialogs it opens, in order, each once shown; a
+        /// dialog beyond the answers is closed, so a stray message fails the test instead of waiting.
+        /// </summary>
+        private static void ClickAnswering(ToolStripItem inItem, params Action<Form>[] inAnswers)
+        {
+            Queue<Action<Form>> _Answers = new Queue<Action<Form>>(inAnswers);
+            List<Form> _Answered = new List<Form>();
+            Form _Seen = null;
+            using (Timer _Timer = new Timer { Interval = 200 })
+            {
+                _Timer.Tick += (sender, e) =>
+                {
+                    Form _Top = Application.OpenForms[Application.OpenForms.Count - 1];
+                    if (!_Top.Modal || _Answered.Contains(_Top) || _Seen != _Top)
+                    {
+                        _Seen = _Top;
+                        return;
+                    }
+                    _Answered.Add(_Top);
+                    if (_Answers.Count > 0) { _Answers.Dequeue()(_Top); }
+                    else { _Top.Close(); }
+                };
+                _Timer.Start();
+                inItem.PerformClick();
+            }
+        }
+
         [Fact]
-        public void FormMain_ListsOwnersAndPicksOnlyOwnersNotListed()
+        public void FormMain_ListsOwnersAndAddsAPickedOwnerWithTheSampleDefaults()
         {
             using (RelayHarness _Relay = new RelayHarness())
             {
                 RegisterService(true);
                 INIOwnerSetting _Listed = _Relay.AddOwner("%Body%", INIOwnerSetting.RelayTypeCode.SingleMessage, true);
                 _Relay.Server.AddOwner("NEW01");
+                string _Sample = Path.Combine(INISystem.INIFileFolderPath, INIOwnerSetting.c_SampleFileName);
+                File.WriteAllText(_Sample, "CommandPath=" + _Relay.CommandPath + "\nRelayType=2\nAcceptReturnCodes=0,2\n");
+                try
+                {
+                    using (TestFormMain _Main = new TestFormMain())
+                    {
+                        Show(_Main);
+                        Assert.Empty(_Main.Messages);
+                        ListView _List = Find<ListView>(_Main, "listView1");
+                        Assert.Equal(_Listed.OwnerCD, _List.Items[0].Text);
+                        Assert.Equal("Relay Service Stopped", Find<StatusStrip>(_Main, "statusStrip1").Items["toolServiceStatus"].Text);
+                        List<string> _Offered = new List<string>();
+                        string _ShownCommandPath = null;
+                        ToolStripMenuItem _Edit = (ToolStripMenuItem)Find<MenuStrip>(_Main, "menuStrip1").Items["menuEdit"];
+                        ClickAnswering(_Edit.DropDownItems["menuEditAddOwner"],
+                            f =>
+                            {
+                                ListView _Owners = Find<ListView>(f, "listViewOwners");
+                                _Offered.AddRange(_Owners.Items.Cast().Select(i => i.Text));
+                                _Owners.Items[0].Selected = true;
+                                Find<Button>(f, "buttonOK").PerformClick();
+                            },
+                            f =>
+                            {
+                                _ShownCommandPath = Find<TextBox>(f, "textBoxCommandPath").Text;
+                                Find<Button>(f, "buttonOK").PerformClick();
+                            });
+                        Assert.Equal(new string[] { "NEW01" }, _Offered.ToArray());
+                        Assert.Equal(_Relay.CommandPath, _ShownCommandPath);
+                        Assert.Equal(new string[] { _Listed.OwnerCD, "NEW01" }, _List.Items.Cast().Select(i => i.Text).ToArray());
+                    }
+                    INIOwnerSetting _Added = new INIOwnerSetting("NEW01");
+                    Assert.Equal(_Relay.CommandPath, _Added.CommandPath);
+                    Assert.Equal(INIOwnerSetting.RelayTypeCode.Batch, _Added.RelayType);
+                    Assert.Equal("0,2", _Added.AcceptReturnCodeString);
+                }
+                finally
+                {
+                    File.Delete(_Sample);
+                }
+            }
+        }
+
+        [Fact]
+        public void FormMain_StartsTheServiceFromTheServiceMenuAndStopsItFromTheStatusBar()
+        {
+            using (RelayHarness _Relay = new RelayHarness())
+            {
+                RegisterService(true);
                 using (TestFormMain _Main = new TestFormMain())
                 {
                     Show(_Main);
-                    Assert.Empty(_Main.Messages);
-                    Assert.Equal(_Listed.OwnerCD, Find<ListView>(_Main, "listView1").Items[0].Text);
-                    Assert.Equal("Relay Service Stopped", Find<StatusStrip>(_Main, "statusStrip1").Items["toolServiceStatus"].Text);
-                    using (FormSelectOwner _Select = new FormSelectOwner(_Main))
-                    {
-                        Show(_Select);
-                        ListView _Owners = Find<ListView>(_Select, "listViewOwners");
-                        Assert.Equal("NEW01", Assert.Single(_Owners.Items.Cast()).Text);
-                        _Owners.Items[0].Selected = true;
-                        Assert.Equal("NEW01", _Select.textBoxOwnerCD.Text);
-                    }
+                    ToolStripMenuItem _Service = (ToolStripMenuItem)Find<MenuStrip>(_Main, "menuStrip1").Items["menuService"];
+                    _Service.DropDownItems["menuService_Start"].PerformClick();
+                    StatusStrip _Status = Find<StatusStrip>(_Main, "statusStrip1");
+                    Assert.Equal("Relay Service Running", _Status.Items["toolServiceStatus"].Text);
+                    string _Process = "/proc/" + File.ReadAllText(Path.Combine(BRGEnvironments.RootFolderPath, "services", BRGEnvironments_Service.UCSRelaySRV.Replace(' ', '_') + ".lock")).Trim();
+                    Assert.True(Directory.Exists(_Process));
+
+                    _Status.ContextMenuStrip.Items["menuContextServiceStop"].PerformClick();
+                    Assert.Equal(NTService.NTServiceStatus.Stopped, NTService.GetNTService(BRGEnvironments_Service.UCSRelaySRV).Status);
+                    Assert.False(Directory.Exists(_Process));
+                    UCSRelayResource _Resource = new UCSRelayResource("UCSRelayControl");
+                    Assert.Equal(new string[] { _Resource.GetMessage(1200), _Resource.GetMessage(1300) }, _Main.Messages.ToArray());
                 }
             }
         }

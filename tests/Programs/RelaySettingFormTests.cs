@@ -1,5 +1,6 @@
 using System.IO;
 using System.Windows.Forms;
+using lorrevia.com.Bridge.Common;
 using lorrevia.com.UCS.Relay.Common;
 using lorrevia.com.UCS.Relay.Resource;
 using UCSRelaySetting;
@@ -41,6 +42,17 @@ namespace UCSRelay.Tests
                 Assert.Equal(8443, _Saved.Port);
                 Assert.Equal("secret", _Saved.SecretAccessKey);
             }
+        }
+
+        [Fact]
+        public void Program_OpensTheNamedSettingsFileAndReportsABadDialogValue()
+        {
+            string _Path = Path.Combine(INISystem.INIFileFolderPath, "relay-program.ini");
+            File.WriteAllText(_Path, "FQDN=program.example.com\n");
+            int _ExitCode;
+            Assert.Equal("file=" + _Path + " FQDN=program.example.com", TestFolder.RunMono(FoundationTests.s_ThisExe, "-ini relay-program.ini", out _ExitCode).Trim());
+            Assert.Equal("message=Argument Error -s:1", TestFolder.RunMono(FoundationTests.s_ThisExe, "-s 1", out _ExitCode).Trim());
+            File.Delete(_Path);
         }
 
         [Fact]

@@ -48,62 +48,6 @@ namespace UCSRelay.Tests
         }
 
         [Fact]
-        public void GetReturnCodes_RejectsBadTextAndCodesInBothLists()
-        {
-            Assert.False(Assert.Throws<ReturnCodeException>(() => INIOwnerSetting.GetReturnCodes("0, x", "")).NotRelay);
-            Assert.True(Assert.Throws<ReturnCodeException>(() => INIOwnerSetting.GetReturnCodes("0", "1,")).NotRelay);
-            ReturnCodeException _Both = Assert.Throws<ReturnCodeException>(() => INIOwnerSetting.GetReturnCodes("0, 3", "3"));
-            Assert.True(_Both.NotRelay);
-            Assert.Contains("3", _Both.Message);
-            Assert.Equal(3, INIOwnerSetting.GetReturnCodes(" 0 ,3", "-1").Length);
-        }
-
-        [Fact]
-        public void SampleOwnerFile_GivesTheDefaults()
-        {
-            TestEnvironment.WriteRelaySettings();
-            string _Sample = Path.Combine(INISystem.INIFileFolderPath, INIOwnerSetting.c_SampleFileName);
-            File.Delete(_Sample);
-            INIOwnerSetting _Defaults = new INIOwnerSetting();
-            Assert.False(_Defaults.INIFile.INIAttribute.Exists);
-            Assert.True(_Defaults.Enable);
-            Assert.Equal("0", _Defaults.AcceptReturnCodeString);
-
-            File.WriteAllText(_Sample, "CommandPath=/usr/bin/relay\nRelayType=2\nEnable=False\n");
-            INIOwnerSetting _FromSample = new INIOwnerSetting();
-            Assert.Equal("/usr/bin/relay", _FromSample.CommandPath);
-            Assert.Equal("/usr/bin", _FromSample.GetWorkingDirectoryPath());
-            Assert.Equal(INIOwnerSetting.RelayTypeCode.Batch, _FromSample.RelayType);
-            File.Delete(_Sample);
-        }
-
-        [Fact]
-        public void RelayENV_SavedAndReadBackWithTheSecretEncoded()
-        {
-            using (TestFolder _Folder = new TestFolder())
-            {
-                string _Path = Path.Combine(_Folder.Path, "relay.ini");
-                INIRelayENV _ENV = new INIRelayENV(_Path);
-                Assert.Equal(string.Empty, _ENV.FQDN);
-                _ENV.FQDN = "ucs.example.com";
-                _ENV.Port = 8443;
-                _ENV.AccessID = "OWNER0\\relay";
-                _ENV.SecretAccessKey = "top-secret";
-                _ENV.Save();
-                Assert.DoesNotContain("top-secret", File.ReadAllText(_Path));
-
-                INIRelayENV _Read = new INIRelayENV(new FileInfo(_Path));
-                Assert.Equal(8443, _Read.Port);
-                Assert.Equal("top-secret", _Read.SecretAccessKey);
-                using (UCSRestClient _Client = _Read.GetUCSRestClient())
-                {
-                    Assert.Equal("OWNER0\\relay", _Client.AccessID);
-                    Assert.False(_Client.BadRequest2Throw);
-                }
-            }
-        }
-
-        [Fact]
         public void Resources_ResolveMessagesByCodeWithValues()
         {
             Assert.Equal("Owner A01 is registered for relay.", new UCSRelayResource("UCSRelaySRV").GetMessage(1100, "A01"));

@@ -13,8 +13,6 @@ namespace lorrevia.com.Bridge.Common
     {
         private readonly ResourceManager m_ResourceManager;
 
-        public string ResourceName { get; private set; }
-
         /// <summary>
         /// The resource named after the assembly, e.g. the program's own exe name.
         /// </summary>
@@ -22,8 +20,7 @@ namespace lorrevia.com.Bridge.Common
 
         public ResourceBase(string inResourceName)
         {
-            ResourceName = GetType().Namespace + "." + inResourceName;
-            m_ResourceManager = new ResourceManager(ResourceName, GetType().Assembly);
+            m_ResourceManager = new ResourceManager(GetType().Namespace + "." + inResourceName, GetType().Assembly);
         }
 
         public ResourceBase(object inCallingObject) : this(inCallingObject.GetType().Assembly) { }

@@ -5,7 +5,6 @@ namespace lorrevia.com.UCS.Monitor
     /// </summary>
     public enum WatcherTypeCode
     {
-        UCSWindowsWatcher = 100,
-        UCSLinuxWatcher = 200
+        UCSWindowsWatcher = 100
     }
 }
