@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using lorrevia.com.Bridge.Common;
 using lorrevia.com.UCS.Relay.Common;
 using lorrevia.com.UCS.Relay.Resource;
+using ServiceManagerStandIn;
 using UCSRelayControl;
 using Xunit;
 
@@ -156,7 +157,7 @@ namespace UCSRelay.Tests
                     _Service.DropDownItems["menuService_Start"].PerformClick();
                     StatusStrip _Status = Find<StatusStrip>(_Main, "statusStrip1");
                     Assert.Equal("Relay Service Running", _Status.Items["toolServiceStatus"].Text);
-                    string _Process = "/proc/" + File.ReadAllText(Path.Combine(BRGEnvironments.RootFolderPath, "services", BRGEnvironments_Service.UCSRelaySRV.Replace(' ', '_') + ".lock")).Trim();
+                    string _Process = "/proc/" + File.ReadAllText(StandInService.Find(Path.Combine(BRGEnvironments.RootFolderPath, "services"), BRGEnvironments_Service.UCSRelaySRV).LockPath).Trim();
                     Assert.True(Directory.Exists(_Process));
 
                     _Status.ContextMenuStrip.Items["menuContextServiceStop"].PerformClick();
