@@ -164,6 +164,13 @@ namespace UCSRelay.Tests
                 {
                     Assert.Equal(new string[] { "データ.txt", "docs/a.txt" }, Array.ConvertAll(_UnZIP.GetZIPEntries(), e => e.FileName));
                 }
+
+                // A file added under an entry name is not held open by an archive left unsaved.
+                using (ZIPArchive _Archive = ZIPArchive.GetZIPArchive(ZIPArchive.CompatibilityTypeCode.JapaneseStandard))
+                {
+                    _Archive.AddFileAsEntryName("a.txt", Path.Combine(_Source, "a.txt"));
+                }
+                File.Open(Path.Combine(_Source, "a.txt"), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             }
         }
     }

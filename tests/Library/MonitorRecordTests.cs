@@ -125,6 +125,25 @@ namespace UCSRelay.Tests
             Assert.Equal(_Later.DateTime, _First.OccurredTime.DateTime);
             Assert.Equal(2, new MNTCPUBusy(Stored(_First)).WatchCores.Length);
 
+            // Records read back from their string form, and the older sixteen-item custom form
+            // without samples, take later records too.
+            MNTCPUBusy _Read = new MNTCPUBusy(Stored(_First));
+            _Read.AppendMonitor(new MNTCPUBusy(c_Windows, _Later, "CPU0", 50f, _Later));
+            Assert.Equal(3, _Read.WatchCores.Length);
+            MNTCustom1 _Custom = new MNTCustom1(Stored(new MNTCustom1(c_Windows, s_End, s_Start, "o", "k", "v", "k1", "k2", "k3", "k4", CustomStatusCode.Normal, "0900-020", 2.5f, MNTCustom1.GraphTypeCode.Rate)));
+            _Custom.AppendMonitor(new MNTCustom1(c_Windows, _Later, s_End, "o", "k", "v", "k1", "k2", "k3", "k4", CustomStatusCode.Normal, "0900-020", 4f, MNTCustom1.GraphTypeCode.Rate));
+            Assert.Equal(new float[] { 2.5f, 4f }, Array.ConvertAll(_Custom.WatchCores, c => c.GettingValue));
+            MNTCustom1 _Sixteen = new MNTCustom1(c_Windows, s_End, s_Start, "o", "k", "v", "k1", "k2", "k3", "k4", "k5", CustomStatusCode.Normal, "0900-010", 2f, 1f, 3f, MNTCustom1.GraphTypeCode.Plain);
+            _Sixteen.AppendMonitor(new MNTCustom1(c_Windows, _Later, s_End, "o", "k", "v", "k1", "k2", "k3", "k4", "k5", CustomStatusCode.Normal, "0900-010", 4f, 0f, 5f, MNTCustom1.GraphTypeCode.Plain));
+            Assert.Equal(5f, _Sixteen.CustomValue_Maximum);
+            Assert.False(_Sixteen.WatchCoreFound);
+
+            // The network record keeps its watch start, so its minutes and totals cover the watch.
+            MNTNetwork _Network = new MNTNetwork(Stored(new MNTNetwork(c_Windows, s_Start, "eth0", 1000000, 100f, 50f, s_End)));
+            Assert.Equal(5, _Network.WatchMinutes, 3);
+            _Network.AppendMonitor(new MNTNetwork(c_Windows, s_End, "eth0", 1000000, 200f, 60f, _Later));
+            Assert.Equal(200 * 10 * 60, _Network.TotalReceivedBytesPerSec, 3);
+            Assert.Equal(2, _Network.WatchCores_Sent.Length);
         }
 
         [Fact]

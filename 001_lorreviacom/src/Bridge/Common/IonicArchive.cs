@@ -205,9 +205,9 @@ namespace lorrevia.com.Bridge.Common {
 				throw new UserException("The specified entry name already exists:" + inEntryName);
 			}
 
-			// The stream opened here is handed to DotNetZip and read when the archive is saved, so
-			// the file must still exist then.
-			m_ZIPFile.AddEntry(inEntryName, inFileInfo.OpenRead());
+			// The file is opened when the archive is saved and closed after its entry is written,
+			// so it must still exist then.
+			m_ZIPFile.AddEntry(inEntryName, (name) => inFileInfo.OpenRead(), (name, stream) => stream.Dispose());
 		}
 
 		#endregion

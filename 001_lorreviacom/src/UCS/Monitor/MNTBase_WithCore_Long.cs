@@ -80,7 +80,7 @@ namespace lorrevia.com.UCS.Monitor
 		
 		public MNTBase_WithCore_Long (BSTRX inBSTRX) : base (inBSTRX)
 		{
-			// Loaded records have no list, so AppendMonitor and AddWatchCore on them throw.
+			// Loaded records have no list until AppendMonitor starts one, so AddWatchCore on them throws.
 			m_WatchCoreList = null;
 		}
 		
@@ -91,7 +91,11 @@ namespace lorrevia.com.UCS.Monitor
 			// The merged record's time replaces ours, so later readings should be appended in
 			// order.
 			OccurredTime = inMNTBase.OccurredTime;
-			m_WatchCoreList.AddRange(inMNT.WatchCores);
+			// A loaded record starts its list from its own samples.
+			if (inMNT.WatchCores != null) {
+				if (m_WatchCoreList == null) m_WatchCoreList = new System.Collections.Generic.List<WatchCore_Long>(m_WatchCores ?? new WatchCore_Long[0]);
+				m_WatchCoreList.AddRange(inMNT.WatchCores);
+			}
 		}
 		
 		public void AddWatchCore(WatchCore_Long inWatchCore)

@@ -82,8 +82,7 @@ namespace lorrevia.com.UCS.Monitor
 		{
 			GraphType = inGraphType;
 			
-			// Older forms keep no samples, so WatchCoreFound stays false and AppendMonitor would
-			// throw on the null list.
+			// Older forms keep no samples, so WatchCoreFound stays false.
 			m_WatchCores = null;
 			m_WatchCoreList = null;
 		}
@@ -175,7 +174,7 @@ namespace lorrevia.com.UCS.Monitor
 				m_WatchCores = MNTBase_WithCore_Float.DecodeWatchCores(inBSTRX[BaseItemCount + 16]);
 			}
 			
-			// Loaded records keep no list, so appending to them throws.
+			// Loaded records keep no list until AppendMonitor starts one.
 			m_WatchCoreList = null;
 		}
 		#endregion Constructor
@@ -198,9 +197,12 @@ namespace lorrevia.com.UCS.Monitor
 			base.AppendMonitor(inMNTBase);
 			
 			MNTCustom1 inMNT = (MNTCustom1)inMNTBase;
-			// The merged record must be MNTCustom1; a null sample array from it makes AddRange
-			// throw.
-			m_WatchCoreList.AddRange(inMNT.WatchCores);
+			// The merged record must be MNTCustom1. Its samples, if any, go to the list, which a
+			// loaded or sixteen-item record starts from its own samples.
+			if (inMNT.WatchCores != null) {
+				if (m_WatchCoreList == null) m_WatchCoreList = new System.Collections.Generic.List<WatchCore_Float>(m_WatchCores ?? new WatchCore_Float[0]);
+				m_WatchCoreList.AddRange(inMNT.WatchCores);
+			}
 		}
 		#endregion RecType.Custom1 Methods
 	}

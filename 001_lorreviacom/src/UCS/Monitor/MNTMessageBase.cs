@@ -262,8 +262,7 @@ namespace lorrevia.com.UCS.Monitor
         }
 
         /// <summary>
-        /// Constructor for a plain text message with no notification code. The item count is base +
-        /// 9, one more than the other constructors pass.
+        /// Constructor for a plain text message with no notification code.
         /// </summary>
         public MNTMessageBase(
             MonitorRecTypeCode inMonitorRecType,
@@ -277,7 +276,7 @@ namespace lorrevia.com.UCS.Monitor
                 true,
                 inMonitorRecType,
                 inWatcherType,
-                NewestVersionBaseItemCount + 9,
+                NewestVersionBaseItemCount + 8,
                 inOwnerID,
                 inOwnerCD,
                 inNodeID,

@@ -174,21 +174,28 @@ namespace lorrevia.com.UCS.Monitor
 
         /// <summary>
         /// Merges a later sample of the same adapter. The argument must be an MNTNetwork, or the
-        /// cast throws. Only records built with the sample constructor have lists; read-back
-        /// records have null lists and AddRange fails.
+        /// cast throws. A read-back record starts its lists from its own samples.
         /// </summary>
         public override void AppendMonitor(MNTBase inMNTBase)
         {
             MNTNetwork tempMNTNetwork = (MNTNetwork)inMNTBase;
             this.OccurredTime = inMNTBase.OccurredTime;
 
-            this.m_WatchCoreList_Received.AddRange(tempMNTNetwork.WatchCores_Received);
-            this.m_WatchCoreList_Sent.AddRange(tempMNTNetwork.WatchCores_Sent);
+            if (tempMNTNetwork.WatchCoreFound)
+            {
+                if (this.m_WatchCoreList_Received == null)
+                {
+                    this.m_WatchCoreList_Received = new List<WatchCore_Float>(this.m_WatchCores_Received ?? new WatchCore_Float[0]);
+                    this.m_WatchCoreList_Sent = new List<WatchCore_Float>(this.m_WatchCores_Sent ?? new WatchCore_Float[0]);
+                }
+                this.m_WatchCoreList_Received.AddRange(tempMNTNetwork.WatchCores_Received);
+                this.m_WatchCoreList_Sent.AddRange(tempMNTNetwork.WatchCores_Sent);
+            }
         }
 
         /// <summary>
-        /// WatchStartTime is stored as the minimum date, not as the given start. The given start
-        /// only sets each first sample's duration, for example a 30 s gap gives 30000 ms.
+        /// The given start is stored as WatchStartTime and sets each first sample's duration, for
+        /// example a 30 s gap gives 30000 ms.
         /// </summary>
         public MNTNetwork(WatcherTypeCode inWatcherType, UTCDateTime inWatchStartTime, string inNICName, long inBandWidthBps, float inReceivedBytesPerSec, float inSentBytesPerSec, UTCDateTime inOccurredTime)
             : base(MonitorRecTypeCode.Network, inWatcherType, NewestVersionBaseItemCount + 7, null, null, null, inOccurredTime)
@@ -196,7 +203,7 @@ namespace lorrevia.com.UCS.Monitor
             this.m_NICName = inNICName;
             this.m_BandWidthBps = inBandWidthBps;
 
-            WatchStartTime = UTCDateTime.MinDateTime;
+            WatchStartTime = inWatchStartTime;
 
             // Marks the scalar rates as unused, since the samples carry the values.
             this.m_ReceivedBytesPerSec = -1;
@@ -235,7 +242,7 @@ namespace lorrevia.com.UCS.Monitor
                 this.WatchCores_Sent = MNTBase_WithCore_Float.DecodeWatchCores(inBSTRX[BaseItemCount + 6]);
             }
 
-            // Read-back records never grow, so AppendMonitor must not be used on them.
+            // Read-back records have no lists until AppendMonitor starts them.
             this.m_WatchCoreList_Received = null;
             this.m_WatchCoreList_Sent = null;
         }

@@ -907,7 +907,7 @@ namespace lorrevia.com.UCS.Resource {
         
         internal static string E9646 {
             get {
-                return ResourceManager.GetString("E9645", resourceCulture);
+                return ResourceManager.GetString("E9646", resourceCulture);
             }
         }
         
