@@ -586,26 +586,30 @@ namespace UCSRelayControl
 
         private void doAddOwner()
         {
-            FormSelectOwner FormSelectOwner = new FormSelectOwner(this);
-            if (FormSelectOwner.ShowDialog(this) == DialogResult.Cancel)
+            using (FormSelectOwner FormSelectOwner = new FormSelectOwner(this))
             {
-                return;
+                if (FormSelectOwner.ShowDialog(this) == DialogResult.Cancel)
+                {
+                    return;
+                }
+
+                // The OwnerCD comes from the selection dialog's text box. Nothing is saved unless
+                // both dialogs end with something other than Cancel.
+                INIOwnerSetting INIOwnerSetting = new INIOwnerSetting(FormSelectOwner.textBoxOwnerCD.Text);
+                using (FormEditOwner FormEditOwner = new FormEditOwner(INIOwnerSetting, true))
+                {
+                    if (FormEditOwner.ShowDialog(this) == DialogResult.Cancel)
+                    {
+                        return;
+                    }
+                }
+
+                INIOwnerSetting.Save();
+
+                // The row is added only after Save succeeds. If Save throws, the list is left
+                // unchanged.
+                doAddListViewItem(INIOwnerSetting);
             }
-
-            // The OwnerCD comes from the selection dialog's text box. Nothing is saved unless both
-            // dialogs end with something other than Cancel.
-            INIOwnerSetting INIOwnerSetting = new INIOwnerSetting(FormSelectOwner.textBoxOwnerCD.Text);
-            FormEditOwner FormEditOwner = new FormEditOwner(INIOwnerSetting, true);
-            if (FormEditOwner.ShowDialog(this) == DialogResult.Cancel)
-            {
-                return;
-            }
-
-            INIOwnerSetting.Save();
-
-            // The row is added only after Save succeeds. If Save throws, the list is left
-            // unchanged.
-            doAddListViewItem(INIOwnerSetting);
         }
         #endregion
 
@@ -675,10 +679,12 @@ namespace UCSRelayControl
             // the ones the dialog edited.
             INIOwnerSetting INIOwnerSetting = (INIOwnerSetting)item.Tag;
 
-            FormEditOwner FormEditOwner = new FormEditOwner(INIOwnerSetting, false);
-            if (FormEditOwner.ShowDialog(this) == DialogResult.Cancel)
+            using (FormEditOwner FormEditOwner = new FormEditOwner(INIOwnerSetting, false))
             {
-                return;
+                if (FormEditOwner.ShowDialog(this) == DialogResult.Cancel)
+                {
+                    return;
+                }
             }
 
             INIOwnerSetting.Save();
