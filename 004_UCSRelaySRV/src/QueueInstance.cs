@@ -35,7 +35,7 @@ namespace UCSRelaySRV {
 		/// <summary>
 		/// 最後に受信した例外.メッセージ表示抑制用
 		/// </summary>
-		public bool LastExceltion { get; set; }
+		public bool LastException { get; set; }
 
 		public string GetNodeCD (string inNodeID) {
 			// Null or empty IDs return an empty string without touching the cache or the API.
@@ -120,7 +120,7 @@ namespace UCSRelaySRV {
 		public QueueInstance (Service1 inService1, INIOwnerSetting inINIOwnerSetting) : base () {
 			this.Service1 = inService1;
 			this.INIOwnerSetting = inINIOwnerSetting;
-			this.LastExceltion = false;
+			this.LastException = false;
 			// Starting at the minimum time makes the first lookup always trigger a refresh.
 			this.m_NodeInfoRefreshTime = UTCDateTime.MinDateTime;
 			this.m_NodeInfoDictionary = new Dictionary<string,string> ();

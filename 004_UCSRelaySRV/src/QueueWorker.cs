@@ -73,15 +73,15 @@ namespace UCSRelaySRV
                 // 終了処理
                 m_QueueInstance.INIOwnerSetting.INIOwnerInstance.LastTime = this.m_Now;
                 m_QueueInstance.INIOwnerSetting.INIOwnerInstance.Save();
-                if (m_QueueInstance.LastExceltion)
+                if (m_QueueInstance.LastException)
                 {
                     m_QueueInstance.WriteInformationMessage(4000);
-                    m_QueueInstance.LastExceltion = false;
+                    m_QueueInstance.LastException = false;
                 }
             }
             catch (Exception ex)
             {
-                if (m_QueueInstance.LastExceltion == false)
+                if (m_QueueInstance.LastException == false)
                 {
                     if (m_QueueInstance.Service1.INIRelaySRV.UseExceptionMessage)
                     {
@@ -92,7 +92,7 @@ namespace UCSRelaySRV
                         m_QueueInstance.WriteWarningMessage(9997, UserException.GetExceptionMessage(ex));
                     }
                 }
-                m_QueueInstance.LastExceltion = true;
+                m_QueueInstance.LastException = true;
             }
         }
         #endregion
@@ -126,7 +126,7 @@ namespace UCSRelaySRV
                     {
                         if (resultRest.HttpStatus == HttpStatusCode.BadRequest)
                         {
-                            if ((int)resultRest.BadRequest_ErrorCD == (int)MessagingErrorCode.HREST9202)
+                            if (resultRest.BadRequest_ErrorCD == MessagingErrorCode.HREST9202)
                             {
                                 m_QueueInstance.Service1.WriteWarningMessage(3200, m_QueueInstance.INIOwnerSetting.OwnerCD);
                                 m_QueueInstance.INIOwnerSetting.Enable = false;
@@ -335,13 +335,13 @@ namespace UCSRelaySRV
             // 再起動時 LastIntervalMaximumMinutes分Negativeした時刻との加算をする
             if (m_QueueInstance.Service1.INIRelaySRV.LastIntervalMaximumMinutes != -1)
             {
-                UTCDateTime Now = new UTCDateTime(
-                    this.m_Now.DateTime.AddMinutes((double)m_QueueInstance.Service1.INIRelaySRV.LastIntervalMaximumMinutes * -1));
-                if (m_QueueInstance.INIOwnerSetting.INIOwnerInstance.LastTime.DateTime < Now.DateTime)
+                UTCDateTime earliestTime = new UTCDateTime(
+                    this.m_Now.DateTime.AddMinutes(m_QueueInstance.Service1.INIRelaySRV.LastIntervalMaximumMinutes * -1));
+                if (m_QueueInstance.INIOwnerSetting.INIOwnerInstance.LastTime.DateTime < earliestTime.DateTime)
                 {
                     // 再起動時 
-                    inArguments.Add(c_Arg_CreateTime, JsonBase.GetTimeNumber(Now).ToString());
-                    m_QueueInstance.INIOwnerSetting.INIOwnerInstance.LastMessageCreateTime = Now;
+                    inArguments.Add(c_Arg_CreateTime, JsonBase.GetTimeNumber(earliestTime).ToString());
+                    m_QueueInstance.INIOwnerSetting.INIOwnerInstance.LastMessageCreateTime = earliestTime;
                     m_QueueInstance.INIOwnerSetting.INIOwnerInstance.LastMessageCreateSequence = -1;    // 非存在
                     m_QueueInstance.INIOwnerSetting.INIOwnerInstance.LastMessageID = string.Empty;
                     return;
@@ -451,7 +451,7 @@ namespace UCSRelaySRV
             _dict.Add("%InstanceID%", inJsonMessage.InstanceID);
             _dict.Add("%MessageType%", ((int)inJsonMessage.MessageType).ToString());
             _dict.Add("%OccurrenceReason%", ((int)inJsonMessage.OccurrenceReason).ToString());
-            _dict.Add("%MailNotification%", ((bool)inJsonMessage.MailNotification).ToString());
+            _dict.Add("%MailNotification%", inJsonMessage.MailNotification.ToString());
             _dict.Add("%PhoneNotificationType%", ((int)inJsonMessage.PhoneNotificationType).ToString());
             _dict.Add("%PhoneIncidentID%", inJsonMessage.PhoneIncidentID);
             _dict.Add("%MessageStatus%", ((int)inJsonMessage.MessageStatus).ToString());
@@ -550,9 +550,9 @@ namespace UCSRelaySRV
                         Proc.Start();
                     }
                     string consoleOutput;
-                    bool outStandardErrorOuput;
+                    bool outStandardErrorOutput;
                     CallProcessResultCode resultCode =
-                        doCheckReturnCode(Proc, out consoleOutput, out outStandardErrorOuput);
+                        doCheckReturnCode(Proc, out consoleOutput, out outStandardErrorOutput);
                     if (resultCode == CallProcessResultCode.Success)
                     {
                         m_QueueInstance.WriteInformationMessage(3110,
@@ -566,7 +566,7 @@ namespace UCSRelaySRV
                     }
                     else
                     {
-                        if (outStandardErrorOuput)
+                        if (outStandardErrorOutput)
                         {
                             m_QueueInstance.WriteErrorMessage(8210,
                                 inCommandFileInfo.FullName, workingDirectory, inArgument, Proc.ExitCode.ToString(), consoleOutput);
@@ -594,12 +594,12 @@ namespace UCSRelaySRV
         /// <param name="inProcessRedirect"></param>
         /// <returns></returns>
         private CallProcessResultCode doCheckReturnCode(
-            ProcessRedirect inProcessRedirect, out string outConsoleOutput, out bool outStandrdErrorOutput)
+            ProcessRedirect inProcessRedirect, out string outConsoleOutput, out bool outStandardErrorOutput)
         {
             // コンソールメッセージの取得
-            outConsoleOutput = doGetConsoleOutput(inProcessRedirect, out outStandrdErrorOutput);
+            outConsoleOutput = doGetConsoleOutput(inProcessRedirect, out outStandardErrorOutput);
             // エラー出力チェック
-            if (outStandrdErrorOutput && m_QueueInstance.INIOwnerSetting.CheckStandardErrorOutput)
+            if (outStandardErrorOutput && m_QueueInstance.INIOwnerSetting.CheckStandardErrorOutput)
                 return CallProcessResultCode.Error;
             foreach (INIOwnerSetting_ReturnCode iniReturnCode in m_QueueInstance.INIOwnerSetting.AcceptReturnCodes)
             {
@@ -618,9 +618,9 @@ namespace UCSRelaySRV
         /// </summary>
         /// <param name="inProcessRedirect"></param>
         /// <returns></returns>
-        private string doGetConsoleOutput(ProcessRedirect inProcessRedirect, out bool outStandrdErrorOutput)
+        private string doGetConsoleOutput(ProcessRedirect inProcessRedirect, out bool outStandardErrorOutput)
         {
-            outStandrdErrorOutput = false;
+            outStandardErrorOutput = false;
             StringBuilder outString = new StringBuilder();
             try
             {
@@ -632,7 +632,7 @@ namespace UCSRelaySRV
                 }
                 if (string.IsNullOrEmpty(inProcessRedirect.StandardErrorMessage) == false)
                 {
-                    outStandrdErrorOutput = true;
+                    outStandardErrorOutput = true;
                     outString.Append(
                         string.Format("{0}【Standard Error】{0}{1}",
                             Environment.NewLine, inProcessRedirect.StandardErrorMessage));
@@ -677,9 +677,9 @@ namespace UCSRelaySRV
             else
                 encoding = Encoding.Default;
             // コマンドファイルを開く
-            using (lorrevia.com.Bridge.Common.TextWriter widriteFile = new lorrevia.com.Bridge.Common.TextWriter(filePath, FileShare.ReadWrite, System.IO.FileMode.CreateNew, encoding))
+            using (lorrevia.com.Bridge.Common.TextWriter writeFile = new lorrevia.com.Bridge.Common.TextWriter(filePath, FileShare.ReadWrite, System.IO.FileMode.CreateNew, encoding))
             {
-                widriteFile.Write(jsonRelayMessages.GetJsonString());
+                writeFile.Write(jsonRelayMessages.GetJsonString());
             }
             Dictionary<string, string> _dict = new Dictionary<string, string>();
             _dict.Add("%RelayFile%", filePath);
