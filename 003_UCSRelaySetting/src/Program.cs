@@ -21,13 +21,13 @@ namespace UCSRelaySetting
         [STAThread]
         private static void Main()
         {
-            // Any exception thrown while building or loading the form, including from Load1, is
+            // Any exception thrown while building or loading the form, including from SelectINIRelayENV, is
             // shown in a message box here.
             try
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                new FormRelaySetting(UCSEnvironments.SystemCD, new UCSRelayResource(c_MyName), Load1).ApplicationRun(true);
+                new FormRelaySetting(UCSEnvironments.SystemCD, new UCSRelayResource(c_MyName), SelectINIRelayENV).ApplicationRun(true);
             }
             catch (Exception ex)
             {
@@ -40,7 +40,7 @@ namespace UCSRelaySetting
         /// defaults to "False" and "-ini" to INIRelayENV.DefaultFileName when absent. Returning
         /// without setting INIRelayENV leaves the form closed.
         /// </summary>
-        private static void Load1(FormRelaySetting inFormRelaySetting)
+        private static void SelectINIRelayENV(FormRelaySetting inFormRelaySetting)
         {
             //------------------------------
             // Arguments
