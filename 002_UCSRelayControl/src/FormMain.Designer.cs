@@ -294,8 +294,8 @@ namespace UCSRelayControl
             this.MinimumSize = new System.Drawing.Size(350, 230);
             this.Name = "FormMain";
             this.Text = "Relay Service Control";
-            this.Load += new System.EventHandler(this.FormMain_Fix_Load);
-            this.Shown += new System.EventHandler(this.FormMain_Fix_Shown);
+            this.Load += new System.EventHandler(this.FormMain_Load);
+            this.Shown += new System.EventHandler(this.FormMain_Shown);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);

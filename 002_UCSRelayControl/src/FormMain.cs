@@ -37,17 +37,17 @@ namespace UCSRelayControl
         /// </summary>
         public INIRelayENV INIRelayENV { get; private set; }
 
-        #region FormMain_Fix_Load
+        #region FormMain_Load
         /// <summary>
         /// Runs before Shown, which reads INIRelayENV.FQDN, so INIRelayENV must be obtained here.
         /// An exception is only reported and does not close the form.
         /// </summary>
-        private void FormMain_Fix_Load(object sender, EventArgs e)
+        private void FormMain_Load(object sender, EventArgs e)
         {
             this.SetCursorWait();
             try
             {
-                // INI-Ralay ENVクラスを表すオブジェクト取得
+                // INI-Relay ENVクラスを表すオブジェクト取得
                 INIRelayENV = INIRelayENV.GetInstance();
             }
             catch (Exception ex)
@@ -136,16 +136,15 @@ namespace UCSRelayControl
         }
         #endregion
 
-        #region FormMain_Fix_Shown
-        private void FormMain_Fix_Shown(object sender, EventArgs e)
+        #region FormMain_Shown
+        private void FormMain_Shown(object sender, EventArgs e)
         {
             this.SetCursorWait();
             try
             {
                 // With no FQDN configured the tool cannot work, so the form closes after the
                 // error.
-                string FQDN = INIRelayENV.FQDN;
-                if (string.IsNullOrEmpty(FQDN))
+                if (string.IsNullOrEmpty(INIRelayENV.FQDN))
                 {
                     ErrorMessage(1450);
                     Close();
