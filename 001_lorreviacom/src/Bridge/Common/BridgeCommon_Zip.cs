@@ -493,7 +493,7 @@ namespace lorrevia.com.Bridge.Common
         /// ================ プロパティの定義
         ///==================================================
         private ORGRec_Header m_Header;
-        private CryptoP2 m_CryptP2;
+        private CryptoP2 m_CryptoP2;
 
         /// <summary>
         /// 暗号化にコールするメソッド
@@ -502,13 +502,13 @@ namespace lorrevia.com.Bridge.Common
         {
             get
             {
-                if (m_CryptP2 == null)
+                if (m_CryptoP2 == null)
                 {
                     // The cipher is built from Password on first use only; later changes to the
                     // password do not reach an already created instance.
-                    m_CryptP2 = new CryptoP2(Password);
+                    m_CryptoP2 = new CryptoP2(Password);
                 }
-                return m_CryptP2;
+                return m_CryptoP2;
             }
         }
 
@@ -707,9 +707,9 @@ namespace lorrevia.com.Bridge.Common
             // temporary file; every other combination is written in a single pass.
             if (inFileMember.CompressType == CompressTypeCode.None || inFileMember.EncryptType == EncryptTypeCode.None)
             {
-                return doFileSave1(inFileNumber, inFileMember);
+                return doFileSave_SinglePass(inFileNumber, inFileMember);
             }
-            return doFileSave2(inFileNumber, inFileMember);
+            return doFileSave_TwoPass(inFileNumber, inFileMember);
         }
 
         /// <summary>
@@ -718,7 +718,7 @@ namespace lorrevia.com.Bridge.Common
         /// <param name="inFileNumber">ファイル番号</param>
         /// <param name="inFileMember">ファイル情報</param>
         /// <returns>処理結果 (true:成功 / false:失敗)</returns>
-        private bool doFileSave1(Int32 inFileNumber, ORGRec_Header_FileMember inFileMember)
+        private bool doFileSave_SinglePass(Int32 inFileNumber, ORGRec_Header_FileMember inFileMember)
         {
             //--- ファイルが追記される位置を記憶
             FileInfo oArchiveFileInfo = new FileInfo(this.ZIPFilePath);
@@ -810,7 +810,7 @@ namespace lorrevia.com.Bridge.Common
         /// <param name="inFileNumber">ファイル番号</param>
         /// <param name="inFileMember">ファイル情報</param>
         /// <returns>処理結果 (true:成功 / false:失敗)</returns>
-        private bool doFileSave2(Int32 inFileNumber, ORGRec_Header_FileMember inFileMember)
+        private bool doFileSave_TwoPass(Int32 inFileNumber, ORGRec_Header_FileMember inFileMember)
         {
             // Progress for this path is split in halves: compressing into the temporary file
             // covers the first 50% and encrypting into the archive the second. Example: a

@@ -24,7 +24,7 @@ namespace lorrevia.com.Bridge.Common {
 		#region .Field
 
 		private ORGRec_Header m_Header;
-		private CryptoP2 m_CryptP2;
+		private CryptoP2 m_CryptoP2;
 		
 		#endregion
 
@@ -36,10 +36,10 @@ namespace lorrevia.com.Bridge.Common {
 		/// </summary>
 		private CryptoP2 Crypto {
 			get {
-				if (m_CryptP2 == null) {
-					m_CryptP2 = new CryptoP2(this.Password);
+				if (m_CryptoP2 == null) {
+					m_CryptoP2 = new CryptoP2(this.Password);
 				}
-				return m_CryptP2;
+				return m_CryptoP2;
 			}
 		}
 
@@ -159,17 +159,17 @@ namespace lorrevia.com.Bridge.Common {
 			// Entries that are uncompressed or unencrypted stream straight to the output; only
 			// entries that are both go through a temporary file first.
 			if (inFileMember.CompressType == ORGArchive.CompressTypeCode.None || inFileMember.EncryptType == ORGArchive.EncryptTypeCode.None) {
-				return this.doFileUnZIP1(inFileNumber, inFileMember, doOutputFilePath);
+				return this.doFileUnZIP_SinglePass(inFileNumber, inFileMember, doOutputFilePath);
 			}
 
-			return this.doFileUnZIP2(inFileNumber, inFileMember, doOutputFilePath);
+			return this.doFileUnZIP_TwoPass(inFileNumber, inFileMember, doOutputFilePath);
 		}
 
 		/// <summary>
 		/// Single pass: the reader is told whether the data is GZIP-compressed, and chunks are
 		/// decrypted as needed and written straight to the output file.
 		/// </summary>
-		private bool doFileUnZIP1(int inFileNumber, ORGRec_Header_FileMember inFileMember, string inOutputFilePath) {
+		private bool doFileUnZIP_SinglePass(int inFileNumber, ORGRec_Header_FileMember inFileMember, string inOutputFilePath) {
 
 			using (
 				BinaryReader doBinaryReader = (inFileMember.CompressType == ORGArchive.CompressTypeCode.GZIP)
@@ -184,7 +184,7 @@ namespace lorrevia.com.Bridge.Common {
 
 					// A false result means a progress handler cancelled; the partly written output
 					// file is left in place.
-					if (this.CopyFile(inFileNumber, inFileMember, doBinaryWriter, doBinaryReader, new CallBackMethod(this.doFileUnZIP1CallBack))) {
+					if (this.CopyFile(inFileNumber, inFileMember, doBinaryWriter, doBinaryReader, new CallBackMethod(this.doFileUnZIP_SinglePassCallBack))) {
 
 						return true;
 					}
@@ -194,7 +194,7 @@ namespace lorrevia.com.Bridge.Common {
 			}
 		}
 
-		private bool doFileUnZIP1CallBack(int inFileNumber, ORGRec_Header_FileMember inFileMember, Int64 inReadedSize) {
+		private bool doFileUnZIP_SinglePassCallBack(int inFileNumber, ORGRec_Header_FileMember inFileMember, Int64 inReadedSize) {
 			// A file number of -1 comes from ExtractFile, which reports no progress.
 			if (this.UnZIPEntryEvent != null && inFileNumber > 0) {
 				ZIPEntryEventArgs doUnZIPEntryEventArgs = new ZIPEntryEventArgs(inFileMember.EntryName, inFileNumber, m_Header.FileMemberList.Count,
@@ -273,14 +273,14 @@ namespace lorrevia.com.Bridge.Common {
 		/// through decompression into the output. Progress is split in half: the first pass reports
 		/// 0 to FileLength/2, the second FileLength/2 to FileLength.
 		/// </summary>
-		private bool doFileUnZIP2(int inFileNumber, ORGRec_Header_FileMember inFileMember, string inOutputFilePath) {
+		private bool doFileUnZIP_TwoPass(int inFileNumber, ORGRec_Header_FileMember inFileMember, string inOutputFilePath) {
 			
 			string doTempFilePath = Path.Combine(this.TempFileFolderPath, GUID.GetGUID());
 
 			using (BinaryReader doBinaryReader = new BinaryReader(this.ZIPFilePath, inFileMember.ArchiveFilePosition, FileShare.Read, false)) {
 				using (BinaryWriter doBinaryWriter = new BinaryWriter(doTempFilePath, FileShare.None, FileMode.Create)) {
 
-					if (this.CopyFile(inFileNumber, inFileMember, doBinaryWriter, doBinaryReader, new CallBackMethod(this.doFileUnZIP2CallBack)) == false) {
+					if (this.CopyFile(inFileNumber, inFileMember, doBinaryWriter, doBinaryReader, new CallBackMethod(this.doFileUnZIP_TwoPassCallBack)) == false) {
 						return false; // cancel
 					}
 				}
@@ -339,7 +339,7 @@ namespace lorrevia.com.Bridge.Common {
 			return true;
 		}
 
-		private bool doFileUnZIP2CallBack(int inFileNumber, ORGRec_Header_FileMember inFileMember, Int64 inReadedSize) {
+		private bool doFileUnZIP_TwoPassCallBack(int inFileNumber, ORGRec_Header_FileMember inFileMember, Int64 inReadedSize) {
 			if (this.UnZIPEntryEvent != null && inFileNumber > 0) {
 				ZIPEntryEventArgs doUnZIPEntryEventArgs = new ZIPEntryEventArgs(inFileMember.EntryName, inFileNumber, m_Header.FileMemberList.Count,
 								inReadedSize / 2, inFileMember.FileLength);
