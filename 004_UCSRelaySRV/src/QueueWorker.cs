@@ -268,7 +268,7 @@ namespace UCSRelaySRV
                     inJsonMessage.MailNotificationID = jsonNotification.MailNotificationID;
                     inJsonMessage.MailNotificationCD = jsonNotification.MailNotificationCD;
                 }
-                if (jsonNotification.PhoneNotificationType == PhoneNotificationTypeCode.ConideringToCall)
+                if (jsonNotification.PhoneNotificationType == PhoneNotificationTypeCode.ConsideringToCall)
                 {
                     // 電話通知が発信を検討中
                     // 変更なし
@@ -281,9 +281,9 @@ namespace UCSRelaySRV
                     {
                         newType = PhoneNotificationTypeCode.OnTheLine;
                     }
-                    else if (jsonNotification.PhoneNotificationType == PhoneNotificationTypeCode.CalledFuiled)
+                    else if (jsonNotification.PhoneNotificationType == PhoneNotificationTypeCode.CalledFailed)
                     {
-                        newType = PhoneNotificationTypeCode.CalledFuiled;
+                        newType = PhoneNotificationTypeCode.CalledFailed;
                     }
                     else if (jsonNotification.PhoneNotificationType == PhoneNotificationTypeCode.WaitCallBack)
                     {

@@ -6,9 +6,9 @@ namespace lorrevia.com.UCS.Json
     public enum PhoneNotificationTypeCode
     {
         None = 0,
-        ConideringToCall = 100,
+        ConsideringToCall = 100,
         OnTheLine = 200,
-        CalledFuiled = 300,
+        CalledFailed = 300,
         WaitCallBack = 400,
         Accept = 500
     }

@@ -184,7 +184,7 @@ namespace lorrevia.com.UCS.Monitor
         /// True whenever a notification code was given. An empty or null code means the record
         /// falls back to the subclass's default message code.
         /// </summary>
-        public bool IsExtentionFormat
+        public bool IsExtensionFormat
         {
             get
             {
@@ -207,7 +207,7 @@ namespace lorrevia.com.UCS.Monitor
             {
                 if (!this.m_MessageCDType.HasValue)
                 {
-                    if (this.IsExtentionFormat == true)
+                    if (this.IsExtensionFormat == true)
                     {
                         Code_MessageCD.MessageCDTypeCode tempCode;
                         // The result of Check is ignored here. Only the code type it writes out is
@@ -561,7 +561,7 @@ namespace lorrevia.com.UCS.Monitor
         /// </summary>
         public string GetMessageCD(SystemMessageVersionCode inSystemMessageVersion)
         {
-            if (this.IsExtentionFormat == true)
+            if (this.IsExtensionFormat == true)
             {
                 return this.NotificationCD;
             }

@@ -44,7 +44,7 @@ namespace lorrevia.com.UCS.Rest
         /// <summary>
         /// Format "description(code)", e.g. "Invalid name(E1001)".
         /// </summary>
-        public string EditDescreption
+        public string EditDescription
         {
             get
             {

@@ -212,14 +212,14 @@ namespace lorrevia.com.UCS.Rest
                 }
                 if (this.BadRequest_Errors.Length == 1)
                 {
-                    return this.BadRequest_Errors[0].EditDescreption;
+                    return this.BadRequest_Errors[0].EditDescription;
                 }
                 StringBuilder iMsg = new StringBuilder();
-                iMsg.Append(this.BadRequest_Errors[0].EditDescreption);
+                iMsg.Append(this.BadRequest_Errors[0].EditDescription);
                 for (int i = 1; i < this.BadRequest_Errors.Length; i++)
                 {
                     iMsg.Append(Environment.NewLine);
-                    iMsg.Append(this.BadRequest_Errors[i].EditDescreption);
+                    iMsg.Append(this.BadRequest_Errors[i].EditDescription);
                 }
                 return iMsg.ToString();
             }
