@@ -25,7 +25,7 @@ namespace UCSRelay.Tests
             BRGLogHeader _BridgeRead = new BRGLogHeader(_Bridge.EncodeString);
             Assert.Equal("Relay\r\nModule", _BridgeRead.ModuleName);
             Assert.Equal(BRGLogHeader.LogTypeCode.BridgeLog, _BridgeRead.LogType);
-            Assert.Equal(_Time.DateTime, _BridgeRead.TimeSpamp.DateTime);
+            Assert.Equal(_Time.DateTime, _BridgeRead.TimeStamp.DateTime);
 
             BRGLogHeader _Event = new BRGLogHeader(BRGLogHeader.LogTypeCode.EventLog, "UCS", "Relay", _Time);
             Assert.StartsWith("[8]", _Event.EncodeString);

@@ -77,7 +77,7 @@ namespace lorrevia.com.Bridge.Common
         public string ComputerName { get { return m_ComputerName; } }
 
         //ログ記録時刻
-        public UTCDateTime TimeSpamp { get { return m_TimeStamp; } }
+        public UTCDateTime TimeStamp { get { return m_TimeStamp; } }
 
 
 

@@ -14,7 +14,7 @@ namespace lorrevia.com.Bridge.Git
 
         //ローカルレポジトリにあるソリューションファイルのフルパス
         private string m_SolutionFilePath;
-        public string SolutionFilePatn { get { return m_SolutionFilePath; } }
+        public string SolutionFilePath { get { return m_SolutionFilePath; } }
 
         //ローカルレポジトリにあるプロジェクトファイルのフルパス
         private string m_ProjectFilePath;
