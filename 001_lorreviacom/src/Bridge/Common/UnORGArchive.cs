@@ -172,13 +172,9 @@ namespace lorrevia.com.Bridge.Common {
 		private bool doFileUnZIP_SinglePass(int inFileNumber, ORGRec_Header_FileMember inFileMember, string inOutputFilePath) {
 
 			using (
-				BinaryReader doBinaryReader = (inFileMember.CompressType == ORGArchive.CompressTypeCode.GZIP)
-					? new BinaryReader(
-						this.ZIPFilePath, inFileMember.ArchiveFilePosition, FileShare.Read, true
-					)
-					: new BinaryReader(
-						this.ZIPFilePath, inFileMember.ArchiveFilePosition, FileShare.Read, false
-					)
+				BinaryReader doBinaryReader = new BinaryReader(
+					this.ZIPFilePath, inFileMember.ArchiveFilePosition, FileShare.Read, inFileMember.CompressType == ORGArchive.CompressTypeCode.GZIP
+				)
 			) {
 				using (BinaryWriter doBinaryWriter = new BinaryWriter(inOutputFilePath, FileShare.None, FileMode.Create)) {
 
